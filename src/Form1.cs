@@ -35,12 +35,12 @@ namespace MPO_Extracter
         {
             if (File.Exists(filename) && filename.ToLower().EndsWith(".mpo"))
             {
-                fname = filename.Substring(filename.LastIndexOf("\\") + 1, filename.Length - filename.LastIndexOf("\\") - 5);
+                fname = Path.GetFileNameWithoutExtension(filename);
                 FileStream fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 BinaryReader binaryReader = new BinaryReader(fileStream, System.Text.Encoding.Default);
 
                 int length = (Int32)binaryReader.BaseStream.Length;
-                char[] getbytes = binaryReader.ReadChars(length);
+                byte[] getbytes = binaryReader.ReadBytes(length);
                 images = 0;
                 int i;
                 int[] position;
@@ -54,7 +54,7 @@ namespace MPO_Extracter
                         i += 4;
                     }
                 }
-                position[images] = i;
+                position[images] = length;
                 binaryReader.Close(); binaryReader.Dispose();
                 if (images != 0)
                 {
@@ -136,7 +136,7 @@ namespace MPO_Extracter
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            TEMP = @"C:\~TEMP\MPO\";
+            TEMP = Path.GetTempPath() + "MPO" + Path.DirectorySeparatorChar;
             if (!Directory.Exists(TEMP))
             {
                 Directory.CreateDirectory(TEMP);
