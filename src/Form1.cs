@@ -182,9 +182,8 @@ namespace MPO_Extracter
             file.Filter = "JPG Images (*.JPG)|*.JPG";
             file.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop).ToString();
             file.OverwritePrompt = true;
-            file.FileName = fname + " - " + img + ".jpg";
-            file.ShowDialog();
-            saveLocation = file.FileName;
+            file.FileName = fname + " - " + (img + 1) + ".jpg";
+            saveLocation = file.ShowDialog() == DialogResult.OK ? file.FileName : "";
             try
             {
                 if (!string.IsNullOrEmpty(saveLocation))

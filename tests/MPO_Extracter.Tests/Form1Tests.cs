@@ -160,4 +160,26 @@ public class Form1Tests : IDisposable
             AssertEnabled(step.enabled.Concat(new[] { "buttonLoad", "buttonSaveRight" }).ToArray());
         }
     }
+
+    [Fact]
+    public void SaveImageWritesShownImageToChosenFile()
+    {
+        byte[][] jpegs = Jpegs(3);
+        Click("buttonLoad", "Open", Mpo("three.mpo", jpegs));
+        Click("buttonNextImage");
+        string path = Path.Combine(dir, "chosen.jpg");
+
+        Assert.Equal("three - 2.jpg", Click("buttonSaveRight", "Save", path));
+        Assert.Equal(jpegs[1], File.ReadAllBytes(path));
+        Assert.Contains("Saved Image: " + path, Log);
+    }
+
+    [Fact]
+    public void SaveImageCancelledWritesNothing()
+    {
+        Click("buttonLoad", "Open", Mpo("three.mpo", Jpegs(3)));
+
+        Assert.False(File.Exists(Click("buttonSaveRight", "Cancel")));
+        Assert.Contains("Please enter a file name.", Log);
+    }
 }
