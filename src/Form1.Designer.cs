@@ -160,6 +160,7 @@ namespace MPO_Extracter
             this.buttonSaveAll.TabIndex = 36;
             this.buttonSaveAll.Text = "Save All";
             this.buttonSaveAll.UseVisualStyleBackColor = true;
+            this.buttonSaveAll.Click += new System.EventHandler(this.buttonSaveAll_Click);
             // 
             // linkLabelWebsite
             // 

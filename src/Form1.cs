@@ -63,7 +63,7 @@ namespace MPO_Extracter
 
                     for (img = 0; img < images; img++)
                     {
-                        FileStream writer = new FileStream(TEMP + fname + " - " + (img + 1) + ".jpg", FileMode.Create, FileAccess.Write);
+                        FileStream writer = new FileStream(savelocation + fname + " - " + (img + 1) + ".jpg", FileMode.Create, FileAccess.Write);
                         BinaryWriter binarywriter = new BinaryWriter(writer, System.Text.Encoding.Default);
                         for (; i < position[img + 1]; i++)
                         {
@@ -79,6 +79,7 @@ namespace MPO_Extracter
                     labelCurrentImage.Text = "Current Image: " + (img + 1).ToString();
                     labelImages.Text = "Images: " + images.ToString();
                     buttonSaveRight.Enabled = true;
+                    buttonSaveAll.Enabled = true;
                     buttonPreviousImage.Enabled = false;
                     buttonFirstImage.Enabled = false;
                     if (images > 1)
@@ -97,6 +98,7 @@ namespace MPO_Extracter
                 {
                     textBoxLog.Text += "Unable to find images in specified file.\r\n";
                     buttonSaveRight.Enabled = false;
+                    buttonSaveAll.Enabled = false;
                 }
             }
             else
@@ -199,6 +201,19 @@ namespace MPO_Extracter
             catch (Exception fail)
             {
                 textBoxLog.Text += "ERROR SAVING IMAGE: " + saveLocation + "\r\n" + fail + "\r\n";
+            }
+        }
+
+        private void buttonSaveAll_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog folder = new FolderBrowserDialog();
+            if (folder.ShowDialog() == DialogResult.OK)
+            {
+                for (int n = 1; n <= images; n++)
+                {
+                    File.Copy(TEMP + fname + " - " + n + ".jpg", Path.Combine(folder.SelectedPath, fname + " - " + n + ".jpg"), true);
+                }
+                textBoxLog.Text += "Saved All Images: " + folder.SelectedPath + "\r\n";
             }
         }
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MPO_Extracter;
 using Xunit;
@@ -71,10 +72,20 @@ public class Form1Tests : IDisposable
             if (dialog == form)
                 return;
             timer.Stop();
-            ComboBox name = Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-            proposed = name.Text;
-            if (fileName != null)
-                name.Text = fileName;
+            Control[] controls = Descendants(dialog);
+            ComboBox name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name != null)
+            {
+                proposed = name.Text;
+                if (fileName != null)
+                    name.Text = fileName;
+            }
+            else if (fileName != null)
+            {
+                // Mono's FolderBrowserDialog has no field to type in: its tree knows the dialog, which takes the folder.
+                TreeView tree = controls.OfType<TreeView>().First();
+                ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree)).SelectedPath = fileName;
+            }
             Descendants(dialog).OfType<Button>().First(b => b.Text == answer).PerformClick();
         };
         if (answer != null)
@@ -126,7 +137,7 @@ public class Form1Tests : IDisposable
         Assert.Equal("Images: 3", Get<Label>("labelImages").Text);
         Assert.Equal("Current Image: 1", Get<Label>("labelCurrentImage").Text);
         Assert.Contains("Found 3 image(s) in file.", Log);
-        AssertEnabled("buttonLoad", "buttonNextImage", "buttonLastImage", "buttonSaveRight");
+        AssertEnabled("buttonLoad", "buttonNextImage", "buttonLastImage", "buttonSaveRight", "buttonSaveAll");
     }
 
     [Fact]
@@ -157,7 +168,7 @@ public class Form1Tests : IDisposable
             Click(step.button);
             Assert.Equal("Current Image: " + step.shown, Get<Label>("labelCurrentImage").Text);
             Assert.Equal(Form1.TEMP + "three - " + step.shown + ".jpg", Get<PictureBox>("pictureBoxCurrentImage").ImageLocation);
-            AssertEnabled(step.enabled.Concat(new[] { "buttonLoad", "buttonSaveRight" }).ToArray());
+            AssertEnabled(step.enabled.Concat(new[] { "buttonLoad", "buttonSaveRight", "buttonSaveAll" }).ToArray());
         }
     }
 
@@ -175,11 +186,28 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void SaveImageCancelledWritesNothing()
+    public void SaveCancelledWritesNothing()
     {
         Click("buttonLoad", "Open", Mpo("three.mpo", Jpegs(3)));
 
         Assert.False(File.Exists(Click("buttonSaveRight", "Cancel")));
         Assert.Contains("Please enter a file name.", Log);
+
+        Click("buttonSaveAll", "Cancel");
+        Assert.False(File.Exists("three - 1.jpg"));
+        Assert.DoesNotContain("Saved All Images", Log);
+    }
+
+    [Fact]
+    public void SaveAllWritesEveryImageToChosenFolder()
+    {
+        byte[][] jpegs = Jpegs(3);
+        Click("buttonLoad", "Open", Mpo("three.mpo", jpegs));
+        string folder = Directory.CreateDirectory(Path.Combine(dir, "all")).FullName;
+
+        Click("buttonSaveAll", "OK", folder);
+        for (int n = 0; n < 3; n++)
+            Assert.Equal(jpegs[n], File.ReadAllBytes(Path.Combine(folder, "three - " + (n + 1) + ".jpg")));
+        Assert.Contains("Saved All Images: " + folder, Log);
     }
 }
