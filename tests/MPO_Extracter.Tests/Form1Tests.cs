@@ -86,7 +86,7 @@ public class Form1Tests : IDisposable
                 TreeView tree = controls.OfType<TreeView>().First();
                 ((FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree)).SelectedPath = fileName;
             }
-            Descendants(dialog).OfType<Button>().First(b => b.Text == answer).PerformClick();
+            controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
         };
         if (answer != null)
             timer.Start();
